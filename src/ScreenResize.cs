@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class ScreenResize : MonoBehaviour {
+	private Camera camera;
+	public static float aspectRatio;
+	
+	void Awake () {
+		camera = GameObject.Find("Camera").camera;
+		aspectRatio = camera.aspect;
+	}
+		
+	void Start () {
+		if (aspectRatio == 1.3333333F){
+            transform.localScale = new Vector3(0.9f, 0.9f, 0.9f);
+            CarCtrl.speed = 1.5f;
+		}
+	}
+}

@@ -1,0 +1,21 @@
+using System;
+using UnityEngine;
+
+[ExecuteInEditMode]
+public class UITiledSprite : UISlicedSprite
+{
+    public UITiledSprite()
+    {
+    }
+
+    /// <summary>
+    /// Always reports Tiled, whatever the sliced base class would report.
+    /// </summary>
+    public override UISprite.Type type
+    {
+        get
+        {
+            return UISprite.Type.Tiled;
+        }
+    }
+}

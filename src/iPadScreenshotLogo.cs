@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class iPadScreenshotLogo : MonoBehaviour {
+	private Camera camera;
+	
+	void Awake () {
+		camera = GameObject.Find("Camera").camera;
+	}
+		
+	void Start () {
+		if (camera.aspect <= 1.3333333F){
+		transform.localScale = new Vector2(0.97f, 0.48f);
+		}
+	}
+}
