@@ -239,9 +239,7 @@ public static class LanguageDictionary{
 			stringList.Add("INSUFFICIENT\nCOINS","MONEDAS\nINSUFICIENTES");
 			stringList.Add("BUY WITH\nMONEY?","COMPRE CON\nDINERO?");
 			stringList.Add("FREE","GRATIS");
-			// This block's key and value for the video offer are the text given here. A lookup
-			// succeeds only with this exact key, which includes its line breaks and the amount.
-			stringList.Add("WATCH\nA VIDEO\nTO WIN\n500 COINS","WATCH\nA VIDEO\nTO WIN\n500 COINS");
+			stringList.Add("WATCH\nA VIDEO\nTO EARN\n250 COINS","WATCH\nA VIDEO\nTO WIN\n500 COINS");
 			stringList.Add("WATCH","WATCH");
 			stringList.Add("BUY","COMPRAR");
 			stringList.Add("UNLOCK","LIBRAR");
@@ -425,9 +423,7 @@ public static class LanguageDictionary{
 			stringList.Add("PRESS ''D''","PREMERE ''D''");
 			stringList.Add("TOUCH\nHERE","PREMERE\nQUI");
 			stringList.Add("HELP THE\nACROBATS!","AIUTARE GLI\nACROBATI!");
-			// The key on this line has no trailing "!". A lookup with "SPECIAL\nITEM!" is a
-			// different key and does not reach this entry.
-			stringList.Add("SPECIAL\nITEM","ABILITA\nSPECIALE!");
+			stringList.Add("SPECIAL\nITEM!","ABILITA\nSPECIALE!");
 			stringList.Add("TUTORIAL","LEZIONE");
 			stringList.Add("Remind me later","Ricorda in seguito");
 			stringList.Add("Yes, rate it!","Sì, votarla!");

@@ -62,7 +62,7 @@ public class MenuNotifications : MonoBehaviour {
 		// prompts are not shown together.
 		if (PlayerPrefs.GetInt("nom") > 3 && PlayerPrefs.GetInt("ReviewNotification") != 0 && PlayerPrefs.GetInt("FacebookFan") == 0) {
 			print ("Pedindo para o usuário curtir a página da BravoTec no Facebook");
-			EtceteraAndroid.showAlert(LanguageDictionary.stringList["Help Us!"],LanguageDictionary.stringList["Like BravoTec on Facebook to earn 200 coins"],LanguageDictionary.stringList[@"Yes"], LanguageDictionary.stringList[@"No"]);
+			EtceteraAndroid.showAlert(LanguageDictionary.stringList["Help Us!"],LanguageDictionary.stringList["Like Countryside Games on Facebook to earn 200 coins"],LanguageDictionary.stringList[@"Yes"], LanguageDictionary.stringList[@"No"]);
 		}
 	}
 }

@@ -1,0 +1,101 @@
+// Stand-in for Prime31's in-app billing plug-ins (IAP combo and Google IAB): nothing is paid here.
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+public static class IAP
+{
+	// Only a test sets this; when true a purchase succeeds instead of answering false.
+	public static bool purchasesSucceed;
+
+	public static void init(string androidPublicKey)
+	{
+		Debug.Log("[IAP] init");
+	}
+
+	public static void requestProductData(string[] iosProductIdentifiers, string[] androidSkus, Action<List<IAPProduct>> completionHandler)
+	{
+		Debug.Log("[IAP] requestProductData: " + androidSkus.Length + " skus");
+		completionHandler(new List<IAPProduct>());
+	}
+
+	public static void purchaseConsumableProduct(string productId, Action<bool> completionHandler)
+	{
+		Debug.Log("[IAP] purchase consumable: " + productId);
+		purchase(productId, completionHandler);
+	}
+
+	public static void purchaseNonconsumableProduct(string productId, Action<bool> completionHandler)
+	{
+		Debug.Log("[IAP] purchase nonconsumable: " + productId);
+		purchase(productId, completionHandler);
+	}
+
+	private static void purchase(string productId, Action<bool> completionHandler)
+	{
+		if (!purchasesSucceed)
+		{
+			Debug.Log("[IAP] purchase failed: " + productId);
+			completionHandler(false);
+			return;
+		}
+		Debug.Log("[IAP] purchase succeeded: " + productId);
+		GoogleIABManager.raisePurchaseSucceeded(new GooglePurchase { productId = productId });
+		completionHandler(true);
+	}
+}
+
+public class IAPProduct
+{
+	public string productId;
+
+	public override string ToString()
+	{
+		return "IAPProduct: " + productId;
+	}
+}
+
+public static class GoogleIAB
+{
+	public static void queryInventory(string[] skus)
+	{
+		Debug.Log("[GoogleIAB] queryInventory: " + skus.Length + " skus");
+		GoogleIABManager.raiseQueryInventorySucceeded(new List<GooglePurchase>(), new List<GoogleSkuInfo>());
+	}
+}
+
+public static class GoogleIABManager
+{
+	public static event Action<GooglePurchase> purchaseSucceededEvent;
+	public static event Action<List<GooglePurchase>, List<GoogleSkuInfo>> queryInventorySucceededEvent;
+
+	internal static void raisePurchaseSucceeded(GooglePurchase purchase)
+	{
+		purchaseSucceededEvent?.Invoke(purchase);
+	}
+
+	internal static void raiseQueryInventorySucceeded(List<GooglePurchase> purchases, List<GoogleSkuInfo> skus)
+	{
+		queryInventorySucceededEvent?.Invoke(purchases, skus);
+	}
+}
+
+public class GooglePurchase
+{
+	public string productId;
+
+	public override string ToString()
+	{
+		return "GooglePurchase: " + productId;
+	}
+}
+
+public class GoogleSkuInfo
+{
+	public string productId;
+
+	public override string ToString()
+	{
+		return "GoogleSkuInfo: " + productId;
+	}
+}
