@@ -340,12 +340,17 @@ namespace UnityEngine
 			return list;
 		}
 
+		static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
+
 		static MethodInfo Method(Type type, string name, int argc)
 		{
-			for (Type t = type; t != null && t != typeof(MonoBehaviour); t = t.BaseType)
+			string key = type.FullName + "." + name + "/" + argc;
+			MethodInfo found;
+			if (methods.TryGetValue(key, out found)) return found;
+			for (Type t = type; t != null && t != typeof(MonoBehaviour) && found == null; t = t.BaseType)
 				foreach (MethodInfo m in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-					if (m.Name == name && m.GetParameters().Length == argc) return m;
-			return null;
+					if (m.Name == name && m.GetParameters().Length == argc) found = m;
+			return methods[key] = found;
 		}
 
 		static void Call(MonoBehaviour mb, string name, params object[] args)
