@@ -138,7 +138,7 @@ public static partial class Scenes
 		Sprite("Lights", scenery, "lights").gameObject.AddComponent<DisableLights>();
 		GameObject flash = Obj("Flash", scenery);
 		flash.AddComponent<Animation>();
-		flash.AddComponent<RandomFlashes>();
+		flash.AddComponent<RandomFlashes>().interval = 2f;
 		GameObject clouds = Obj("Clouds", scenery);
 		clouds.AddComponent<Animation>();
 		clouds.AddComponent<PlayAnimation>();
