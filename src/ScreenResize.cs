@@ -10,7 +10,7 @@ public class ScreenResize : MonoBehaviour {
 	}
 		
 	void Start () {
-		if (aspectRatio == 1.3333333F){
+		if (aspectRatio == 1.3333334F){
             transform.localScale = new Vector3(0.9f, 0.9f, 0.9f);
             CarCtrl.speed = 1.5f;
 		}

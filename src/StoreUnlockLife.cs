@@ -10,11 +10,11 @@ public class StoreUnlockLife : MonoBehaviour {
 	// Use this for initialization
 	void Awake () {
 		bankLabel = GameObject.Find("BankLabel").GetComponent<Bank>();
-		playerMoney = P31Prefs.getInt("07xd9") / 3 + P31Prefs.getInt("05tr4");
+		playerMoney = P31Prefs.getInt("05tr4");
 	}
 	
 	void OnClick () {
-		playerMoney = P31Prefs.getInt("07xd9") / 3 + P31Prefs.getInt("05tr4");
+		playerMoney = P31Prefs.getInt("05tr4");
         print ("Jogador tentou comprar vida na Store");
 		if (playerMoney >= price) {
 			LifeUnlock();

@@ -8,7 +8,7 @@ public class iPadScreenshotLogo : MonoBehaviour {
 	}
 		
 	void Start () {
-		if (camera.aspect <= 1.3333333F){
+		if (camera.aspect <= 1.3333334F){
 		transform.localScale = new Vector2(0.97f, 0.48f);
 		}
 	}

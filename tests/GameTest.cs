@@ -17,8 +17,21 @@ public abstract class GameTest : IDisposable
 		Application.persistentDataPath = folder;
 		Application.systemLanguage = SystemLanguage.English;
 		UnityEngine.Random.seed = 7;
+		Screen.width = 1280;
+		Screen.height = 720;
 		Scenes.Register();
 	}
+
+	// From the intro to the menu, as the program starts.
+	protected static void StartGame()
+	{
+		Engine.LoadLevel("intro");
+		Do("wait 9.5");
+	}
+
+	protected static string Text(string name) { return GameObject.Find(name).GetComponent<UILabel>().text; }
+
+	protected static bool Printed(string line) { return Engine.log.Contains(line); }
 
 	protected static void Do(params string[] lines)
 	{
