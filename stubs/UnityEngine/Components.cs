@@ -14,8 +14,19 @@ namespace UnityEngine
 	public class Rigidbody : Component
 	{
 		public Vector3 velocity, angularVelocity;
-		public bool isKinematic;
 		public bool useGravity = true;
+		bool kinematic;
+
+		// A body made kinematic stops, as in Unity.
+		public bool isKinematic
+		{
+			get { return kinematic; }
+			set
+			{
+				kinematic = value;
+				if (value) velocity = angularVelocity = Vector3.zero;
+			}
+		}
 
 		public void AddForce(Vector3 force, ForceMode mode) { if (mode == ForceMode.VelocityChange) velocity = velocity + force; }
 
