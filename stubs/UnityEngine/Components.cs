@@ -28,9 +28,9 @@ namespace UnityEngine
 			}
 		}
 
-		public void AddForce(Vector3 force, ForceMode mode) { if (mode == ForceMode.VelocityChange) velocity = velocity + force; }
+		public void AddForce(Vector3 force, ForceMode mode) { velocity = velocity + force; }
 
-		public void AddTorque(Vector3 torque, ForceMode mode) { if (mode == ForceMode.VelocityChange) angularVelocity = angularVelocity + torque; }
+		public void AddTorque(Vector3 torque, ForceMode mode) { angularVelocity = angularVelocity + torque; }
 
 		public void Sleep() { }
 

@@ -22,7 +22,7 @@ namespace UnityEngine
 		static string pendingLevel;
 		static bool loading;
 
-		public static float time;
+		static float time;
 		public static string scene;
 		public static bool quit;
 		public static readonly List<string> log = new List<string>();

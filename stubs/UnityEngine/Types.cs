@@ -31,8 +31,6 @@ namespace UnityEngine
 		public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
 
 		public static Vector3 zero { get { return new Vector3(0f, 0f, 0f); } }
-		public static Vector3 up { get { return new Vector3(0f, 1f, 0f); } }
-		public static Vector3 right { get { return new Vector3(1f, 0f, 0f); } }
 
 		public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
 		public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
@@ -99,11 +97,11 @@ namespace UnityEngine
 		public Vector2 position;
 	}
 
-	public enum KeyCode { None, Escape, A, D }
+	public enum KeyCode { Escape }
 
-	public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
+	public enum ForceMode { VelocityChange }
 
-	public enum SystemLanguage { English, French, German, Italian, Portuguese, Spanish, Unknown }
+	public enum SystemLanguage { English, French, Italian, Portuguese, Spanish }
 
 	public static class Input
 	{
