@@ -33,6 +33,8 @@ public abstract class GameTest : IDisposable
 
 	protected static bool Printed(string line) { return Engine.log.Contains(line); }
 
+	protected static bool Active(string name) { return GameObject.Find(name) != null; }
+
 	protected static void Do(params string[] lines)
 	{
 		foreach (string line in lines) Program.Execute(line);

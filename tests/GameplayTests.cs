@@ -33,8 +33,6 @@ public abstract class RunTest : GameTest
 
 	protected static GameObject Find(string name) { return GameObject.Find(name); }
 
-	protected static bool Active(string name) { return GameObject.Find(name) != null; }
-
 	protected static bool Enabled(string name) { return Find(name).GetComponent<BoxCollider>().enabled; }
 }
 

@@ -7,8 +7,6 @@ public class MenuTests : GameTest
 	// An object of the scene, active or not.
 	static GameObject Obj(string name) { return Engine.objects.First(g => g.name == name); }
 
-	static bool Active(string name) { return GameObject.Find(name) != null; }
-
 	static int Count(string line) { return Engine.log.Count(l => l == line); }
 
 	[Fact]
