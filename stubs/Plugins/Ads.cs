@@ -4,7 +4,7 @@ using UnityEngine;
 
 public static class Chartboost
 {
-	public static event Action<string> didFailToCacheInterstitialEvent;
+	public static Action<string> didFailToCacheInterstitialEvent;
 
 	public static void init(string androidAppId, string androidAppSignature, string iosAppId, string iosAppSignature, bool shouldRequestInterstitialsInFirstSession)
 	{
@@ -42,14 +42,14 @@ public static class AdBuddizBinding
 
 public static class AdBuddizManager
 {
-	public static event Action<string> didFailToShowAd;
+	public static Action<string> didFailToShowAd;
 }
 
 public static class Vungle
 {
-	public static event Action onAdStartedEvent;
-	public static event Action<double, double> onAdViewedEvent;
-	public static event Action onAdEndedEvent;
+	public static Action onAdStartedEvent;
+	public static Action<double, double> onAdViewedEvent;
+	public static Action onAdEndedEvent;
 
 	public static void init(string androidAppId, string iosAppId)
 	{

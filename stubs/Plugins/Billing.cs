@@ -40,7 +40,7 @@ public static class IAP
 			return;
 		}
 		Debug.Log("[IAP] purchase succeeded: " + productId);
-		GoogleIABManager.raisePurchaseSucceeded(new GooglePurchase { productId = productId });
+		GoogleIABManager.purchaseSucceededEvent?.Invoke(new GooglePurchase { productId = productId });
 		completionHandler(true);
 	}
 }
@@ -60,24 +60,14 @@ public static class GoogleIAB
 	public static void queryInventory(string[] skus)
 	{
 		Debug.Log("[GoogleIAB] queryInventory: " + skus.Length + " skus");
-		GoogleIABManager.raiseQueryInventorySucceeded(new List<GooglePurchase>(), new List<GoogleSkuInfo>());
+		GoogleIABManager.queryInventorySucceededEvent?.Invoke(new List<GooglePurchase>(), new List<GoogleSkuInfo>());
 	}
 }
 
 public static class GoogleIABManager
 {
-	public static event Action<GooglePurchase> purchaseSucceededEvent;
-	public static event Action<List<GooglePurchase>, List<GoogleSkuInfo>> queryInventorySucceededEvent;
-
-	internal static void raisePurchaseSucceeded(GooglePurchase purchase)
-	{
-		purchaseSucceededEvent?.Invoke(purchase);
-	}
-
-	internal static void raiseQueryInventorySucceeded(List<GooglePurchase> purchases, List<GoogleSkuInfo> skus)
-	{
-		queryInventorySucceededEvent?.Invoke(purchases, skus);
-	}
+	public static Action<GooglePurchase> purchaseSucceededEvent;
+	public static Action<List<GooglePurchase>, List<GoogleSkuInfo>> queryInventorySucceededEvent;
 }
 
 public class GooglePurchase

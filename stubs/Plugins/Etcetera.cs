@@ -61,13 +61,13 @@ public static class EtceteraAndroid
 		open.RemoveAt(open.Count - 1);
 		Debug.Log("[Etcetera] pressed: " + button);
 		if (button == "cancel")
-			EtceteraAndroidManager.raiseAlertCancelled();
+			EtceteraAndroidManager.alertCancelledEvent?.Invoke();
 		else if (!dialog.review)
-			EtceteraAndroidManager.raiseAlertButtonClicked(button);
+			EtceteraAndroidManager.alertButtonClickedEvent?.Invoke(button);
 		else if (button == dontAskTitle)
-			EtceteraAndroidManager.raiseAskForReviewDontAskAgain();
+			EtceteraAndroidManager.askForReviewDontAskAgainEvent?.Invoke();
 		else if (button == rateTitle)
-			EtceteraAndroidManager.raiseAskForReviewWillOpenMarket();
+			EtceteraAndroidManager.askForReviewWillOpenMarketEvent?.Invoke();
 	}
 
 	private static void show(string title, string message, bool review, params string[] buttons)
@@ -81,28 +81,8 @@ public static class EtceteraAndroid
 
 public static class EtceteraAndroidManager
 {
-	public static event Action<string> alertButtonClickedEvent;
-	public static event Action alertCancelledEvent;
-	public static event Action askForReviewDontAskAgainEvent;
-	public static event Action askForReviewWillOpenMarketEvent;
-
-	internal static void raiseAlertButtonClicked(string label)
-	{
-		alertButtonClickedEvent?.Invoke(label);
-	}
-
-	internal static void raiseAlertCancelled()
-	{
-		alertCancelledEvent?.Invoke();
-	}
-
-	internal static void raiseAskForReviewDontAskAgain()
-	{
-		askForReviewDontAskAgainEvent?.Invoke();
-	}
-
-	internal static void raiseAskForReviewWillOpenMarket()
-	{
-		askForReviewWillOpenMarketEvent?.Invoke();
-	}
+	public static Action<string> alertButtonClickedEvent;
+	public static Action alertCancelledEvent;
+	public static Action askForReviewDontAskAgainEvent;
+	public static Action askForReviewWillOpenMarketEvent;
 }

@@ -27,7 +27,7 @@ public static class FacebookCombo
 	public static void reauthorizeWithPublishPermissions(string[] permissions, FacebookSessionDefaultAudience defaultAudience)
 	{
 		Debug.Log("[Facebook] publish permissions: " + string.Join(", ", permissions));
-		FacebookManager.raiseReauthorizationSucceeded();
+		FacebookManager.reauthorizationSucceededEvent?.Invoke();
 	}
 
 	public static void showFacebookShareDialog(Dictionary<string, object> parameters)
@@ -37,7 +37,7 @@ public static class FacebookCombo
 		parameters.TryGetValue("caption", out caption);
 		Debug.Log("[Facebook] share: " + name);
 		Debug.Log("[Facebook] caption: " + caption);
-		FacebookManager.raiseShareDialogSucceeded(parameters);
+		FacebookManager.shareDialogSucceededEvent?.Invoke(parameters);
 	}
 }
 
@@ -65,17 +65,7 @@ namespace Prime31
 
 	public static class FacebookManager
 	{
-		public static event Action reauthorizationSucceededEvent;
-		public static event Action<Dictionary<string, object>> shareDialogSucceededEvent;
-
-		internal static void raiseReauthorizationSucceeded()
-		{
-			reauthorizationSucceededEvent?.Invoke();
-		}
-
-		internal static void raiseShareDialogSucceeded(Dictionary<string, object> parameters)
-		{
-			shareDialogSucceededEvent?.Invoke(parameters);
-		}
+		public static Action reauthorizationSucceededEvent;
+		public static Action<Dictionary<string, object>> shareDialogSucceededEvent;
 	}
 }

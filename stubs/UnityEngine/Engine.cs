@@ -246,7 +246,6 @@ namespace UnityEngine
 			GameObject g = new GameObject(source.name) { tag = source.tag, active = source.active };
 			map[source] = g;
 			map[source.transform] = g.transform;
-			g.transform.localPosition = source.transform.localPosition;
 			g.transform.localScale = source.transform.localScale;
 			if (parent != null) g.transform.parent = parent;
 			g.transform.localPosition = source.transform.localPosition;
