@@ -30,9 +30,20 @@ public static partial class Scenes
 		root.transform.localScale = new Vector3(2f / 720f, 2f / 720f, 2f / 720f);
 		GameObject panel = Obj("GamePanel", root);
 
-		// Scenery: the chosen level's background and car, a random atlas, a tiled floor.
+		// The car with its two landing triggers; the acrobats start on it.
+		GameObject car = Obj("Car", panel, 0f, -325f);
+		car.AddComponent<CarCtrl>();
+		UISprite carSprite = Sprite("CarSprite", car, "car01-1");
+		JumpTrigger trigger1 = Obj("JumpTrigger01", car, -120f, 0f).AddComponent<JumpTrigger>();
+		trigger1.gameObject.AddComponent<BoxCollider>();
+		JumpTrigger trigger2 = Obj("JumpTrigger02", car, 120f, 0f).AddComponent<JumpTrigger>();
+		trigger2.gameObject.AddComponent<BoxCollider>();
+
+		// Scenery: the chosen level's background and car, a random atlas, a tiled floor. After the
+		// triggers, so that ChosenLevel's car set for level 1 outlasts their Start.
 		GameObject scenery = Obj("Scenery", panel);
 		ChosenLevel chosenLevel = scenery.AddComponent<ChosenLevel>();
+		chosenLevel.car = carSprite;
 		for (int i = 0; i < 5; i++)
 		{
 			chosenLevel.level[i] = Sprite("Background0" + (i + 1), scenery, "bg0" + (i + 1)).gameObject;
@@ -44,14 +55,6 @@ public static partial class Scenes
 		Obj("Floor", scenery, 0f, -380f).AddComponent<UITiledSprite>().spriteName = "floor";
 		Obj("WPAdsLevel", scenery).AddComponent<WPAdsLevel>();
 
-		// The car with its two landing triggers; the acrobats start on it.
-		GameObject car = Obj("Car", panel, 0f, -325f);
-		car.AddComponent<CarCtrl>();
-		chosenLevel.car = Sprite("CarSprite", car, "car01-1");
-		JumpTrigger trigger1 = Obj("JumpTrigger01", car, -120f, 0f).AddComponent<JumpTrigger>();
-		trigger1.gameObject.AddComponent<BoxCollider>();
-		JumpTrigger trigger2 = Obj("JumpTrigger02", car, 120f, 0f).AddComponent<JumpTrigger>();
-		trigger2.gameObject.AddComponent<BoxCollider>();
 		GameObject reward = Label("Reward", panel, "", 0f, 323f).gameObject;
 		reward.AddComponent<Animation>();
 		GameObject char1 = Character(1, car, -120f, reward), char2 = Character(2, car, 120f, reward);
@@ -113,6 +116,7 @@ public static partial class Scenes
 		Label("LifeLabel", hud, "0", 300f, 330f).gameObject.AddComponent<LifeLabel>();
 		GameObject pauseButton = Button("PauseButton", hud, 400f, 330f);
 		EnablePopup popup = pauseButton.AddComponent<EnablePopup>();
+		pauseButton.AddComponent<PauseButton>();
 		deathTrigger.pauseButton = pauseButton;
 
 		// Combo bar and specials: bar, frame, glow, special label; the jetpacks sit on the acrobats.

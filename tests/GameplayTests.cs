@@ -229,8 +229,13 @@ public class GameplayTests : RunTest
 	{
 		StartRun();
 		Land();
-		Do("click PauseButton");
+		Do("hold d 0.5", "click PauseButton");
 		Assert.True(Active("PausePanel"));
+		float time = Game.time, x = CarCtrl.X;
+		Do("wait 3", "hold a 0.5", "hit Collector01 Ball");
+		Assert.Equal(time, Game.time);
+		Assert.Equal(x, CarCtrl.X);
+		Assert.Equal(0, Game.balls);
 		Do("click ResumeButton");
 		Assert.False(Active("PausePanel"));
 		Assert.True(Printed("Resumiu o jogo"));
@@ -242,6 +247,8 @@ public class GameplayTests : RunTest
 		Assert.Equal("", Text("Countdown"));
 		Assert.True(Enabled("PauseButton"));
 		Assert.False(Find("Char01").rigidbody.isKinematic);
+		Assert.Equal(x, Find("Car").transform.position.x, 3);
+		Assert.True(Game.time > time);
 
 		Do("click PauseButton", "key Escape");	// Escape resumes too
 		Assert.False(Active("PausePanel"));

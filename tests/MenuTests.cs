@@ -137,6 +137,8 @@ public class MenuTests : GameTest
 			Assert.False(Obj("GameCenterButton").activeSelf);
 			Assert.True(Printed("Clouds plays its animation"));
 			Assert.False(Obj("Loading").activeSelf);
+			Do("wait 4");	// the first flash, between its bounds given high to low
+			Assert.InRange(GameObject.Find("Flash").transform.localPosition.y, -149f, -71f);
 			Do("click StartLevel1", "wait 0.1");
 			UISprite sky = GameObject.Find("Sky").GetComponent<UISprite>();
 			Assert.Same(sky.GetComponent<RandomAtlas>().atlas[RandomAtlas.randomAtlas], sky.atlas);

@@ -55,6 +55,20 @@ public class RunRuleTests : RunTest
 		Assert.Equal(lives.ToString(), Text("LifeLabel"));
 	}
 
+	// Level 1 draws its car set with the atlas (seed 1: atlas 0, the second set); landings keep it.
+	[Theory]
+	[InlineData(1, "car02-")]
+	[InlineData(7, "car01-")]
+	public void LevelOnesCarKeepsTheSetOfItsAtlasThroughLandings(int seed, string set)
+	{
+		UnityEngine.Random.seed = seed;
+		StartRun();
+		Land();
+		Assert.Equal(set + "2", Find("CarSprite").GetComponent<UISprite>().spriteName);
+		Do("hit Char01 JumpTrigger01");
+		Assert.Equal(set + "3", Find("CarSprite").GetComponent<UISprite>().spriteName);
+	}
+
 	[Fact]
 	public void AClearedMissionTierGivesWayToTheNextInOneShow()
 	{

@@ -140,9 +140,11 @@ namespace UnityEngine
 			return true;
 		}
 
-		// Host: two colliders meet; each object gets OnTriggerEnter with the other's collider.
+		// Host: two colliders meet; each object gets OnTriggerEnter with the other's collider. Physics
+		// does not step at time scale 0, so nothing meets then.
 		public static bool Hit(string a, string b)
 		{
+			if (Time.timeScale == 0f) return false;
 			GameObject ga = Find(a), gb = Find(b);
 			if (ga == null || gb == null) return false;
 			Collider ca = ga.GetComponent<Collider>(), cb = gb.GetComponent<Collider>();

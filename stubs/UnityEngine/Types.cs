@@ -76,7 +76,8 @@ namespace UnityEngine
 
 		public static int seed { set { random = new System.Random(value); } }
 
-		public static int Range(int min, int max) { return max <= min ? min : random.Next(min, max); }
+		// From min inclusive towards max exclusive, in either order.
+		public static int Range(int min, int max) { return min + Math.Sign(max - min) * random.Next(Math.Abs(max - min)); }
 
 		public static float Range(float min, float max) { return min + (float)random.NextDouble() * (max - min); }
 	}
