@@ -140,14 +140,12 @@ public static partial class Scenes
 		countdownLabel.transform.localScale = new Vector3(145f, 145f, 1f);
 		countdownLabel.gameObject.AddComponent<Animation>();
 		Countdown countdown = countdownLabel.gameObject.AddComponent<Countdown>();
-		countdown.objects = new[] { car, char1, char2, generator.gameObject, pauseButton, comboObject, death, scoreBox };
+		countdown.objects = new[] { car, char1, char2, generator.gameObject, pauseButton };
 
 		// Tutorial: step 1 (move left), step 2 (move right), then the countdown starts.
 		GameObject step1 = Button("TutorialStep1", hud), step2 = Button("TutorialStep2", hud);
 		GameObject step3 = Label("TutorialStep3", hud, "GO!").gameObject;
 		foreach (GameObject step in new[] { step1, step2, step3 }) step.SetActive(false);
-		Label("StepLabel", step1, "<< Move left");
-		Label("StepLabel", step2, "Move right >>");
 		TutorialStep tutorialStep = step1.AddComponent<TutorialStep>();
 		tutorialStep.step = 1;
 		tutorialStep.stepGo = new[] { step1, step2, step3 };
@@ -243,7 +241,7 @@ public static partial class Scenes
 	static GameObject Level(string name, GameObject generator)
 	{
 		GameObject level = Obj(name, generator, 0f, 0f);
-		level.AddComponent<LevelSettings>().lifeTime = 12.5f;
+		level.AddComponent<LevelSettings>();
 		level.SetActive(false);
 		return level;
 	}

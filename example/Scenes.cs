@@ -128,7 +128,7 @@ public static partial class Scenes
 
 		// Outside links and sharing.
 		Button("googleButton", menu).AddComponent<googleButton>();
-		Button("RetroRunnersButton", menu).AddComponent<RetroRunnersButton>();
+		Button("OtherGameButton", menu).AddComponent<RetroRunnersButton>();
 		Button("FacebookShareBestScore", menu).AddComponent<FacebookShareBestScore>();
 
 		// Decorations and screen fitting.
@@ -146,10 +146,7 @@ public static partial class Scenes
 		levelLabel.gameObject.AddComponent<Text>();
 		levelLabel.gameObject.AddComponent<LevelLabelColor>().levelColor = new[] { new Color(1f, 0.8f, 0.2f), new Color(0.3f, 0.8f, 0.3f), new Color(0.3f, 0.5f, 1f), new Color(1f, 0.3f, 0.3f), new Color(0.7f, 0.3f, 1f) };
 		ChangeSprite badge = Sprite("StoreBadge", menu, "").gameObject.AddComponent<ChangeSprite>();
-		badge.ios = "appStore";
 		badge.android = "googlePlay";
-		badge.wp8 = "windowsStore";
-		badge.blackberry = "blackberryWorld";
 		badge.localScale = new[] { new Vector2(1f, 1f), new Vector2(1.2f, 0.4f), new Vector2(1f, 0.4f), new Vector2(1f, 0.4f) };
 		badge.color = new[] { Color.white, Color.white, Color.white, Color.white };
 		Button("GameCenterButton", menu).AddComponent<RemoveOn>().android = true;

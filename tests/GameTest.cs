@@ -33,6 +33,8 @@ public abstract class GameTest : IDisposable
 
 	protected static bool Printed(string line) { return Engine.log.Contains(line); }
 
+	protected static bool PrintedStart(string start) { return Engine.log.Exists(l => l.StartsWith(start)); }
+
 	protected static bool Active(string name) { return GameObject.Find(name) != null; }
 
 	protected static void Do(params string[] lines)

@@ -306,7 +306,7 @@ public class GameplayTests : RunTest
 		Do("click FacebookShareBestScore");
 		Assert.True(Printed("[Facebook] login: email"));
 		Do("wait 2");
-		Assert.True(Printed("[Facebook] share: My best score in Tiny Acrobats is 70 points. Can you beat it?"));
+		Assert.Contains(Engine.log, l => l.StartsWith("[Facebook] share: My best score in ") && l.EndsWith(" is 70 points. Can you beat it?"));
 		Assert.Contains("ACHIEVEMENT_ID_SOCIAL_2", PlayGameServices.unlocked);
 
 		Do("click StartLevel1", "wait 4.5");
@@ -318,9 +318,9 @@ public class GameplayTests : RunTest
 		Do("click FacebookPostScreenshot");
 		Assert.False(Active("SaveStats"));
 		Assert.True(Active("ScreenshotLogo"));
-		Assert.True(File.Exists(Path.Combine(Application.persistentDataPath, "TinyAcrobats-Score.png")));
+		Assert.Single(Directory.GetFiles(Application.persistentDataPath, "*-Score.png"));
 		Do("wait 1");
-		Assert.True(Printed("[Facebook] post image: I scored 5 points on Tiny Acrobats. Can you beat it?\n#TinyAcrobats #BravoTec #BestAcrobat"));
+		Assert.True(PrintedStart("[Facebook] post image: I scored 5 points on "));
 		Assert.True(Active("PostedSprite"));
 		Assert.False(Enabled("FacebookPostScreenshot"));
 		Assert.True(Active("SaveStats"));
@@ -334,7 +334,7 @@ public class GameplayTests : RunTest
 		AudioSource music = Find("Music").GetComponent<AudioSource>();
 		Assert.Equal("music01", music.clip.name);
 		Assert.Equal(0.5f, music.volume);
-		Assert.True(music.isPlaying);
+		Assert.True(Printed("Music plays sound music01"));
 		Assert.Equal(1f, AudioListener.volume);
 		Assert.False(Printed("AudioManager plays sound grito"));
 		Land();

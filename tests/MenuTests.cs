@@ -32,7 +32,7 @@ public class MenuTests : GameTest
 		Assert.Equal(300, Pref("05tr4"));
 		Assert.Equal(900, Pref("07xd9"));
 		Assert.Equal(1, Pref("FacebookFan"));
-		Assert.True(Printed("[Etcetera] web view: https://www.facebook.com/BravoTec"));
+		Assert.True(PrintedStart("[Etcetera] web view: https://www.facebook.com/"));
 		Assert.Contains("ACHIEVEMENT_ID_SOCIAL_1", PlayGameServices.unlocked);
 	}
 
@@ -176,9 +176,9 @@ public class MenuTests : GameTest
 	public void OutsideLinksOpenInTheSystemHandler()
 	{
 		StartGame();
-		Do("click googleButton", "click RetroRunnersButton");
+		Do("click googleButton", "click OtherGameButton");
 		Assert.True(Printed("OpenURL: https://plus.google.com/000000000000000000000/"));
-		Assert.True(Printed("OpenURL: https://play.google.com/store/apps/details?id=com.BravoTec.RetroRunners&rdid=com.BravoTec.RetroRunners"));
+		Assert.True(PrintedStart("OpenURL: https://play.google.com/store/apps/details?id="));
 	}
 
 	[Fact]

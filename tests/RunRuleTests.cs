@@ -139,7 +139,7 @@ public class RunRuleTests : RunTest
 			AudioSource source = Find("Music").GetComponent<AudioSource>();
 			Assert.Equal("music0" + level, source.clip.name);
 			Assert.Equal(volume, source.volume);
-			Assert.Equal(music == 0, source.isPlaying);
+			Assert.Equal(music == 0, Printed("Music plays sound music0" + level));
 		}
 		finally { AudioListener.volume = 1f; }
 	}

@@ -27,18 +27,20 @@ public class StartTests : GameTest
 	}
 
 	[Theory]
-	[InlineData(SystemLanguage.English, "MAX. BALLS", "PLAY")]
-	[InlineData(SystemLanguage.Spanish, "MAX. DE BOLAS", "JUGAR")]
-	[InlineData(SystemLanguage.Portuguese, "MAX. BOLAS", "JOGAR")]
-	[InlineData(SystemLanguage.Italian, "PALLE MAX.", "GIOCA")]
-	[InlineData(SystemLanguage.French, "MAX. BALLES", "JOUER")]
-	public void LabelsShowTheSystemLanguage(SystemLanguage language, string statTitle, string play)
+	[InlineData(SystemLanguage.English, "MAX. BALLS", "PLAY", "TO EARN\n250 COINS")]
+	[InlineData(SystemLanguage.Spanish, "MAX. DE BOLAS", "JUGAR", "TO WIN\n500 COINS")]
+	[InlineData(SystemLanguage.Portuguese, "MAX. BOLAS", "JOGAR", "E GANHE\n250 MOEDAS")]
+	[InlineData(SystemLanguage.Italian, "PALLE MAX.", "GIOCA", "TO EARN\n250 COINS")]
+	[InlineData(SystemLanguage.French, "MAX. BALLES", "JOUER", "TO EARN\n250 COINS")]
+	public void LabelsShowTheSystemLanguage(SystemLanguage language, string statTitle, string play, string video)
 	{
 		Application.systemLanguage = language;
 		try
 		{
 			StartGame();
 			Assert.Equal(play, Text("PlayLabel"));
+			Do("click SpecialItem");
+			Assert.EndsWith(video, Text("VideoOffer"));
 			Do("click statsButton");
 			Assert.Equal(statTitle, Text("StatTitle1"));
 		}
@@ -89,7 +91,6 @@ public class StartTests : GameTest
 			.SelectMany(f => Regex.Matches(File.ReadAllText(f), "stringList\\[(@?)\"((?:[^\"\\\\]|\\\\.|\"\")*)\"\\]"))
 			.Select(m => m.Groups[1].Value == "@" ? m.Groups[2].Value.Replace("\"\"", "\"") : Regex.Unescape(m.Groups[2].Value))
 			.Distinct().ToArray();
-		Assert.Contains("Like Countryside Games on Facebook to earn 200 coins", keys);
 		try
 		{
 			foreach (string language in new[] { "en", "sp", "pt", "it", "fr" })

@@ -14,7 +14,7 @@ public class UIAtlas : MonoBehaviour
 
 public class UISprite : MonoBehaviour
 {
-	public enum Type { Simple, Sliced, Tiled, Filled }
+	public enum Type { Simple, Sliced, Tiled }
 
 	public string spriteName = "";
 	public Color color = Color.white;
@@ -30,7 +30,7 @@ public class UISlicedSprite : UISprite
 
 public class UIRoot : MonoBehaviour
 {
-	public enum Scaling { PixelPerfect, FixedSize, FixedSizeOnMobiles }
+	public enum Scaling { PixelPerfect, FixedSizeOnMobiles }
 
 	public Scaling scalingStyle = Scaling.PixelPerfect;
 }

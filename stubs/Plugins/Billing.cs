@@ -40,19 +40,13 @@ public static class IAP
 			return;
 		}
 		Debug.Log("[IAP] purchase succeeded: " + productId);
-		GoogleIABManager.purchaseSucceededEvent?.Invoke(new GooglePurchase { productId = productId });
+		GoogleIABManager.purchaseSucceededEvent?.Invoke(new GooglePurchase());
 		completionHandler(true);
 	}
 }
 
 public class IAPProduct
 {
-	public string productId;
-
-	public override string ToString()
-	{
-		return "IAPProduct: " + productId;
-	}
 }
 
 public static class GoogleIAB
@@ -72,20 +66,8 @@ public static class GoogleIABManager
 
 public class GooglePurchase
 {
-	public string productId;
-
-	public override string ToString()
-	{
-		return "GooglePurchase: " + productId;
-	}
 }
 
 public class GoogleSkuInfo
 {
-	public string productId;
-
-	public override string ToString()
-	{
-		return "GoogleSkuInfo: " + productId;
-	}
 }

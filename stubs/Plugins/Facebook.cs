@@ -45,9 +45,6 @@ namespace Prime31
 {
 	public enum FacebookSessionDefaultAudience
 	{
-		None,
-		OnlyMe,
-		Friends,
 		Everyone
 	}
 

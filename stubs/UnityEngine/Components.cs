@@ -53,15 +53,13 @@ namespace UnityEngine
 	{
 		public float volume = 1f;
 		public AudioClip clip;
-		public bool isPlaying;
 
 		public void Play()
 		{
-			isPlaying = true;
 			Engine.Print(name + " plays sound " + (clip == null ? "(none)" : clip.name));
 		}
 
-		public void Pause() { isPlaying = false; }
+		public void Pause() { }
 	}
 
 	public static class AudioListener
