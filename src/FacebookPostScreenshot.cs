@@ -22,7 +22,7 @@ public class FacebookPostScreenshot : MonoBehaviour {
 
 	
 	void reauthorizationSucceededEvent() {
-        PostScreenshot();	
+        OnClick();	
 	}
 	
 	void completionHandler( string error, object result ) {

@@ -20,12 +20,13 @@ public class LevelSettings : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// A level ends when every item is taken, which counts as perfect, or after lifeTime seconds.
-	/// Outside game over the object then destroys itself, so this happens once per level.
+	/// A level ends when every item is taken, which counts as perfect outside game over, or after
+	/// lifeTime seconds. Outside game over the object then destroys itself, so this happens once per
+	/// level.
 	/// </summary>
 	void Update () {
 		currentTime += 1 * Time.deltaTime;
-		if(levelItems <= 0){
+		if(levelItems <= 0 && !Game.gameOver){
 			Perfect();
 		}
 		if(levelItems <= 0 || currentTime > lifeTime){

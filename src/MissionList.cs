@@ -102,9 +102,9 @@ public class MissionList : MonoBehaviour
 		            objective[2].color = Color.white;
 					
 					objective[0].text = "- " + LanguageDictionary.stringList["SURVIVE"] + " 75 " + LanguageDictionary.stringList["SECONDS"];
-					// Shows the number still to use, target minus (count minus 1). For example,
-					// with specialCount 1 it shows 3, and with 2 it shows 2.
-					objective[1].text = "- "+LanguageDictionary.stringList["USE"]+" "+(3-(Game.specialCount-1))+" "+LanguageDictionary.stringList["SPECIAL ITEMS"];
+					// Shows the number still to use, target minus count. For example, with
+					// specialCount 1 it shows 2, and with 2 it shows 1.
+					objective[1].text = "- "+LanguageDictionary.stringList["USE"]+" "+(3-Game.specialCount)+" "+LanguageDictionary.stringList["SPECIAL ITEMS"];
 					objective[2].text = "- " + LanguageDictionary.stringList["GET"] + " 100 "+LanguageDictionary.stringList["BALLS"]; 
 									
                     if (Game.time >= 75)
@@ -114,7 +114,7 @@ public class MissionList : MonoBehaviour
 						objective[0].color = complete;
 					}
 
-                    // Unlike the shown remaining number, the check compares the raw count with the
+                    // Like the shown remaining number, the check compares the raw count with the
                     // target.
                     if (Game.specialCount >= 3)
 					{                       
@@ -244,8 +244,8 @@ public class MissionList : MonoBehaviour
 					
 					objective[0].text = "- " + LanguageDictionary.stringList["SURVIVE"] + " 200 " + LanguageDictionary.stringList["SECONDS"];
 					// Same remaining-count form as tier 2, with target 5. For example, with
-					// specialCount 3 it shows 3.
-					objective[1].text = "- "+LanguageDictionary.stringList["USE"]+" "+(5-(Game.specialCount-1))+" "+LanguageDictionary.stringList["SPECIAL ITEMS"];
+					// specialCount 3 it shows 2.
+					objective[1].text = "- "+LanguageDictionary.stringList["USE"]+" "+(5-Game.specialCount)+" "+LanguageDictionary.stringList["SPECIAL ITEMS"];
 					objective[2].text = "- " + LanguageDictionary.stringList["GET"] + " 150 "+LanguageDictionary.stringList["BALLS"]; 
 									
                     if (Game.time >= 200)
@@ -376,8 +376,8 @@ public class MissionList : MonoBehaviour
 		            objective[2].color = Color.white;
 					
 					objective[0].text = "- " + LanguageDictionary.stringList["GET"] + " 25 " + LanguageDictionary.stringList["BALLS COMBO"];
-					// Target 7. For example, with specialCount 4 it shows 4.
-					objective[1].text = "- "+LanguageDictionary.stringList["USE"]+" "+(7-(Game.specialCount-1))+" "+LanguageDictionary.stringList["SPECIAL ITEMS"];
+					// Target 7. For example, with specialCount 4 it shows 3.
+					objective[1].text = "- "+LanguageDictionary.stringList["USE"]+" "+(7-Game.specialCount)+" "+LanguageDictionary.stringList["SPECIAL ITEMS"];
 					objective[2].text = "- " + LanguageDictionary.stringList["GET"] + " 225 "+LanguageDictionary.stringList["BALLS"]; 
 									
                     if (Game.combo >= 25)
@@ -504,9 +504,8 @@ public class MissionList : MonoBehaviour
 		            objective[2].color = Color.white;
 					
 					objective[0].text = "- " + LanguageDictionary.stringList["SURVIVE"] + " 325 " + LanguageDictionary.stringList["SECONDS"];
-					// Target 9. For example, with specialCount 9 it shows 1 while the goal itself
-					// is already met.
-					objective[1].text = "- "+LanguageDictionary.stringList["USE"]+" "+(9-(Game.specialCount-1))+" "+LanguageDictionary.stringList["SPECIAL ITEMS"];
+					// Target 9. For example, with specialCount 9 it shows 0, as the goal is met.
+					objective[1].text = "- "+LanguageDictionary.stringList["USE"]+" "+(9-Game.specialCount)+" "+LanguageDictionary.stringList["SPECIAL ITEMS"];
 					objective[2].text = "- " + LanguageDictionary.stringList["GET"] + " 45 "+LanguageDictionary.stringList["BALLS COMBO"]; 
 									
                     if (Game.time >= 325)
@@ -591,8 +590,8 @@ public class MissionList : MonoBehaviour
 		            objective[2].color = Color.white;
 					
 					objective[0].text = "- " + LanguageDictionary.stringList["GET"] + " 360 " + LanguageDictionary.stringList["BALLS"];
-					// Target 12. For example, with specialCount 5 it shows 8.
-					objective[1].text = "- "+LanguageDictionary.stringList["USE"]+" "+(12-(Game.specialCount-1))+" "+LanguageDictionary.stringList["SPECIAL ITEMS"];
+					// Target 12. For example, with specialCount 5 it shows 7.
+					objective[1].text = "- "+LanguageDictionary.stringList["USE"]+" "+(12-Game.specialCount)+" "+LanguageDictionary.stringList["SPECIAL ITEMS"];
 					objective[2].text = "- " + LanguageDictionary.stringList["GET"] + " 75 "+LanguageDictionary.stringList["BALLS COMBO"]; 
 									
                     if (Game.balls >= 360)
@@ -720,8 +719,8 @@ public class MissionList : MonoBehaviour
 		            objective[2].color = Color.white;
 					
 					objective[0].text = "- " + LanguageDictionary.stringList["SURVIVE"] + " 400 " + LanguageDictionary.stringList["SECONDS"];
-					// Target 15. For example, with specialCount 10 it shows 6.
-					objective[1].text = "- "+LanguageDictionary.stringList["USE"]+" "+(15-(Game.specialCount-1))+" "+LanguageDictionary.stringList["SPECIAL ITEMS"];
+					// Target 15. For example, with specialCount 10 it shows 5.
+					objective[1].text = "- "+LanguageDictionary.stringList["USE"]+" "+(15-Game.specialCount)+" "+LanguageDictionary.stringList["SPECIAL ITEMS"];
 					objective[2].text = "- " + LanguageDictionary.stringList["GET"] + " 125 "+LanguageDictionary.stringList["BALLS COMBO"]; 
 									
                     if (Game.time >= 400)
@@ -806,8 +805,8 @@ public class MissionList : MonoBehaviour
 		            objective[2].color = Color.white;
 					
 					// Here the items goal sits in slot 0, so the slot order differs from other
-					// tiers. Target 18: with specialCount 10 it shows 9.
-					objective[0].text = "- "+LanguageDictionary.stringList["USE"]+" "+(18-(Game.specialCount-1))+" "+LanguageDictionary.stringList["SPECIAL ITEMS"];
+					// tiers. Target 18: with specialCount 10 it shows 8.
+					objective[0].text = "- "+LanguageDictionary.stringList["USE"]+" "+(18-Game.specialCount)+" "+LanguageDictionary.stringList["SPECIAL ITEMS"];
 					objective[1].text = "- " + LanguageDictionary.stringList["GET"] + " 500 "+LanguageDictionary.stringList["BALLS"]; 
 					objective[2].text = "- " + LanguageDictionary.stringList["GET"] + " 200 "+LanguageDictionary.stringList["BALLS COMBO"]; 
 									
@@ -894,13 +893,11 @@ public class MissionList : MonoBehaviour
 		            objective[2].color = Color.white;
 					
 					objective[0].text = "- " + LanguageDictionary.stringList["SURVIVE"] + " 500 " + LanguageDictionary.stringList["SECONDS"];
-					// Target 21. For example, with specialCount 20 it shows 2.
-					objective[1].text = "- "+LanguageDictionary.stringList["USE"]+" "+(21-(Game.specialCount-1))+" "+LanguageDictionary.stringList["SPECIAL ITEMS"];
+					// Target 21. For example, with specialCount 20 it shows 1.
+					objective[1].text = "- "+LanguageDictionary.stringList["USE"]+" "+(21-Game.specialCount)+" "+LanguageDictionary.stringList["SPECIAL ITEMS"];
 					objective[2].text = "- " + LanguageDictionary.stringList["GET"] + " 250 "+LanguageDictionary.stringList["BALLS COMBO"]; 
 									
-                    // This time test uses a strict greater-than, so a time of exactly 500 does not
-                    // count as met.
-                    if (Game.time > 500)
+                    if (Game.time >= 500)
 					{
                         	missionCount++;
                     		Game.objectives++;

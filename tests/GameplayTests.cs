@@ -206,7 +206,9 @@ public class GameplayTests : RunTest
 		Assert.True(Printed("[Chartboost] interstitial: game_over"));
 		Assert.Contains("ACHIEVEMENT_ID_MATCHES", PlayGameServices.unlocked);
 		Assert.Equal(17, PlayGameServices.steps["ACHIEVEMENT_ID_CAREER_1"]);
+		CatchBalls(5);	// the level's last items, taken after game over: no perfect
 		Do("wait 8");
+		Assert.Equal("PERFECT: 1", Text("GOPerfect"));
 		Assert.Equal("SCORE: " + score, Text("GOScore"));
 		Assert.Equal("+16 COINS", Text("GOReward"));
 
@@ -296,7 +298,8 @@ public class GameplayTests : RunTest
 	public void ShareTheBestScoreThenPostAScreenshot()
 	{
 		// The sign-in stand-in keeps its session across tests: start signed out.
-		typeof(FacebookCombo).GetField("sessionOpen", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+		FieldInfo session = typeof(FacebookCombo).GetField("sessionOpen", BindingFlags.NonPublic | BindingFlags.Static);
+		session.SetValue(null, false);
 		PlayGameServices.unlocked.Clear();
 		PlayerPrefs.SetInt("03bx1c", 350);	// best score 70
 		PlayerPrefs.SetInt("02tk9d", 420);
@@ -315,7 +318,8 @@ public class GameplayTests : RunTest
 		Fall("Char01");
 		Do("click SkipButton");
 		PlayGameServices.unlocked.Clear();
-		Do("click FacebookPostScreenshot");
+		session.SetValue(null, false);	// signed out again: the screenshot comes after the publish permission
+		Do("click FacebookPostScreenshot", "wait 2");
 		Assert.False(Active("SaveStats"));
 		Assert.True(Active("ScreenshotLogo"));
 		Assert.Single(Directory.GetFiles(Application.persistentDataPath, "*-Score.png"));

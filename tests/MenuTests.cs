@@ -143,9 +143,13 @@ public class MenuTests : GameTest
 			UISprite sky = GameObject.Find("Sky").GetComponent<UISprite>();
 			Assert.Same(sky.GetComponent<RandomAtlas>().atlas[RandomAtlas.randomAtlas], sky.atlas);
 			Assert.Equal(UISprite.Type.Tiled, GameObject.Find("Floor").GetComponent<UISprite>().type);
+			Application.platform = RuntimePlatform.IPhonePlayer;	// removed on Android alone
+			Do("load menu");
+			Assert.True(Obj("GameCenterButton").activeSelf);
 		}
 		finally
 		{
+			Application.platform = RuntimePlatform.Android;
 			CarCtrl.speed = speed;
 			Game.chosenLevel = level;
 		}

@@ -1,5 +1,6 @@
 // Stand-in for Unity's value types and static helpers: Vector2, Vector3, Color, Rect, Time, Random,
-// Mathf, Screen, Input, Touch, KeyCode, ForceMode, SystemLanguage and the script attributes.
+// Mathf, Screen, Input, Touch, KeyCode, ForceMode, RuntimePlatform, SystemLanguage and the script
+// attributes.
 using System;
 using System.Collections.Generic;
 
@@ -95,6 +96,8 @@ namespace UnityEngine
 	public enum KeyCode { Escape }
 
 	public enum ForceMode { VelocityChange }
+
+	public enum RuntimePlatform { IPhonePlayer, Android, WP8Player, BB10Player, WindowsWebPlayer, OSXWebPlayer, WindowsPlayer, OSXPlayer, LinuxPlayer }
 
 	public enum SystemLanguage { English, French, Italian, Portuguese, Spanish }
 
