@@ -170,9 +170,9 @@ public class MissionList : MonoBehaviour
 						objective[1].color = complete;
 					}
 
-                    // Combo goals compare Game.combo with the target. The same combo value may
+                    // Combo goals compare the run's best combo with the target. The same value may
                     // clear the combo goals of several tiers in one call.
-                    if (Game.combo >= 10)
+                    if (Game.bestCombo >= 10)
 					{
                        missionCount++;
                        Game.objectives++;
@@ -211,7 +211,7 @@ public class MissionList : MonoBehaviour
 						objective[0].color = complete;
 					}
 
-                    if (Game.combo >= 15)
+                    if (Game.bestCombo >= 15)
 					{
                         missionCount++;
                     	Game.objectives++;
@@ -291,7 +291,7 @@ public class MissionList : MonoBehaviour
 					objective[1].text = "- "+LanguageDictionary.stringList["PLAY"]+" "+(35-(Game.matches-1))+" "+LanguageDictionary.stringList["MATCHES"];
 					objective[2].text = "- " + LanguageDictionary.stringList["GET"] + " 175 "+LanguageDictionary.stringList["BALLS"]; 
 									
-                    if (Game.combo >= 20)
+                    if (Game.bestCombo >= 20)
 					{
                         	missionCount++;
                     		Game.objectives++;
@@ -380,7 +380,7 @@ public class MissionList : MonoBehaviour
 					objective[1].text = "- "+LanguageDictionary.stringList["USE"]+" "+(7-Game.specialCount)+" "+LanguageDictionary.stringList["SPECIAL ITEMS"];
 					objective[2].text = "- " + LanguageDictionary.stringList["GET"] + " 225 "+LanguageDictionary.stringList["BALLS"]; 
 									
-                    if (Game.combo >= 25)
+                    if (Game.bestCombo >= 25)
 					{
                         	missionCount++;
                     		Game.objectives++;
@@ -472,7 +472,7 @@ public class MissionList : MonoBehaviour
 						objective[0].color = complete;
 					}
 
-                    if (Game.combo >= 35)
+                    if (Game.bestCombo >= 35)
 					{
                         	missionCount++;
                     		Game.objectives++;
@@ -522,7 +522,7 @@ public class MissionList : MonoBehaviour
 						objective[1].color = complete;
 					}
 
-                    if (Game.combo >= 45)
+                    if (Game.bestCombo >= 45)
 					{
                         	missionCount++;
                     		Game.objectives++;
@@ -565,7 +565,7 @@ public class MissionList : MonoBehaviour
 						objective[1].color = complete;
 					}
 
-                    if (Game.combo >= 60)
+                    if (Game.bestCombo >= 60)
 					{
                         	missionCount++;
                     		Game.objectives++;
@@ -608,7 +608,7 @@ public class MissionList : MonoBehaviour
 						objective[1].color = complete;
 					}
 
-                    if (Game.combo >= 75)
+                    if (Game.bestCombo >= 75)
 					{
                         	missionCount++;
                     		Game.objectives++;
@@ -651,7 +651,7 @@ public class MissionList : MonoBehaviour
 						objective[1].color = complete;
 					}
 
-                    if (Game.combo >= 90)
+                    if (Game.bestCombo >= 90)
 					{
                         	missionCount++;
                     		Game.objectives++;
@@ -694,7 +694,7 @@ public class MissionList : MonoBehaviour
 						objective[1].color = complete;
 					}
 
-                    if (Game.combo >= 100)
+                    if (Game.bestCombo >= 100)
 					{
                         	missionCount++;
                     		Game.objectives++;
@@ -737,7 +737,7 @@ public class MissionList : MonoBehaviour
 						objective[1].color = complete;
 					}
 
-                    if (Game.combo >= 125)
+                    if (Game.bestCombo >= 125)
 					{
                         	missionCount++;
                     		Game.objectives++;
@@ -780,7 +780,7 @@ public class MissionList : MonoBehaviour
 						objective[1].color = complete;
 					}
 
-                    if (Game.combo >= 150)
+                    if (Game.bestCombo >= 150)
 					{
                         	missionCount++;
                     		Game.objectives++;
@@ -824,7 +824,7 @@ public class MissionList : MonoBehaviour
 						objective[1].color = complete;
 					}
 
-                    if (Game.combo >= 200)
+                    if (Game.bestCombo >= 200)
 					{
                         	missionCount++;
                     		Game.objectives++;
@@ -867,7 +867,7 @@ public class MissionList : MonoBehaviour
 						objective[1].color = complete;
 					}
 
-                    if (Game.combo >= 225)
+                    if (Game.bestCombo >= 225)
 					{	
 
                         	missionCount++;
@@ -911,7 +911,7 @@ public class MissionList : MonoBehaviour
 						objective[1].color = complete;
 					}
 
-                    if (Game.combo >= 250)
+                    if (Game.bestCombo >= 250)
 					{
                         	missionCount++;
                     		Game.objectives++;

@@ -84,6 +84,15 @@ public class RunRuleTests : RunTest
 		Assert.Equal(new Color(0f, 1f, 0f, 1f), Find("Objective01").GetComponent<UILabel>().color);
 		Assert.Equal(Color.white, Find("Objective03").GetComponent<UILabel>().color);
 		Assert.Equal("YOU COMPLETED: 4\nREWARD: 40 COINS", Text("MissionReward"));
+
+		Game.time = 110f;	// shown again: tier 2 cleared; tier 3's combo goal reads the best combo
+		Game.balls = 110;
+		Game.specialCount = 3;
+		Game.bestCombo = 12;
+		Do("click SwitchButton", "click SwitchButton", "wait 0.1");
+		Assert.Equal(3, Pref("missionLevel"));
+		Assert.Equal("- GET 10 BALLS COMBO", Text("Objective03"));
+		Assert.Equal(new Color(0f, 1f, 0f, 1f), Find("Objective03").GetComponent<UILabel>().color);
 	}
 
 	// A full bar outlives a fall; a fall during the 2x multiplier (the first special drawn) ends it.
