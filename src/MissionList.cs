@@ -148,9 +148,9 @@ public class MissionList : MonoBehaviour
 		            objective[2].color = Color.white;
 					
 					objective[0].text = "- " + LanguageDictionary.stringList["SURVIVE"] + " 100 " + LanguageDictionary.stringList["SECONDS"];
-					// Shows the matches left as 15 minus (matches minus 1). For example, with
-					// matches 1 it shows 15, and with 10 it shows 6.
-					objective[1].text = "- "+LanguageDictionary.stringList["PLAY"]+" "+(15-(Game.matches-1))+" "+LanguageDictionary.stringList["MATCHES"];
+					// Shows the matches left as 15 minus matches. For example, with matches 1 it
+					// shows 14, and with 10 it shows 5.
+					objective[1].text = "- "+LanguageDictionary.stringList["PLAY"]+" "+(15-Game.matches)+" "+LanguageDictionary.stringList["MATCHES"];
 					objective[2].text = "- " + LanguageDictionary.stringList["GET"] + " 10 "+LanguageDictionary.stringList["BALLS COMBO"]; 
 									
                     if (Game.time >= 100)
@@ -287,8 +287,8 @@ public class MissionList : MonoBehaviour
 		            objective[2].color = Color.white;
 					
 					objective[0].text = "- " + LanguageDictionary.stringList["GET"] + " 20 " + LanguageDictionary.stringList["BALLS COMBO"];
-					// Target 35. For example, with matches 20 it shows 16.
-					objective[1].text = "- "+LanguageDictionary.stringList["PLAY"]+" "+(35-(Game.matches-1))+" "+LanguageDictionary.stringList["MATCHES"];
+					// Target 35. For example, with matches 20 it shows 15.
+					objective[1].text = "- "+LanguageDictionary.stringList["PLAY"]+" "+(35-Game.matches)+" "+LanguageDictionary.stringList["MATCHES"];
 					objective[2].text = "- " + LanguageDictionary.stringList["GET"] + " 175 "+LanguageDictionary.stringList["BALLS"]; 
 									
                     if (Game.bestCombo >= 20)
@@ -419,8 +419,8 @@ public class MissionList : MonoBehaviour
 		            objective[2].color = Color.white;
 					
 					objective[0].text = "- " + LanguageDictionary.stringList["SURVIVE"] + " 280 " + LanguageDictionary.stringList["SECONDS"];
-					// Target 55. For example, with matches 50 it shows 6.
-					objective[1].text = "- "+LanguageDictionary.stringList["PLAY"]+" "+(55-(Game.matches-1))+" "+LanguageDictionary.stringList["MATCHES"];
+					// Target 55. For example, with matches 50 it shows 5.
+					objective[1].text = "- "+LanguageDictionary.stringList["PLAY"]+" "+(55-Game.matches)+" "+LanguageDictionary.stringList["MATCHES"];
 					objective[2].text = "- " + LanguageDictionary.stringList["GET"] + " 275 "+LanguageDictionary.stringList["BALLS"]; 
 									
                     if (Game.time >= 280)
@@ -547,8 +547,8 @@ public class MissionList : MonoBehaviour
 		            objective[2].color = Color.white;
 					
 					objective[0].text = "- " + LanguageDictionary.stringList["GET"] + " 325 " + LanguageDictionary.stringList["BALLS"];
-					// Target 75. For example, with matches 75 it shows 1.
-					objective[1].text = "- "+LanguageDictionary.stringList["PLAY"]+" "+(75-(Game.matches-1))+" "+LanguageDictionary.stringList["MATCHES"];
+					// Target 75. For example, with matches 75 it shows 0.
+					objective[1].text = "- "+LanguageDictionary.stringList["PLAY"]+" "+(75-Game.matches)+" "+LanguageDictionary.stringList["MATCHES"];
 					objective[2].text = "- " + LanguageDictionary.stringList["GET"] + " 60 "+LanguageDictionary.stringList["BALLS COMBO"]; 
 									
                     if (Game.balls >= 325)
@@ -633,8 +633,8 @@ public class MissionList : MonoBehaviour
 		            objective[2].color = Color.white;
 					
 					objective[0].text = "- " + LanguageDictionary.stringList["GET"] + " 400 " + LanguageDictionary.stringList["BALLS"];
-					// Target 100. For example, with matches 40 it shows 61.
-					objective[1].text = "- "+LanguageDictionary.stringList["PLAY"]+" "+(100-(Game.matches-1))+" "+LanguageDictionary.stringList["MATCHES"];
+					// Target 100. For example, with matches 40 it shows 60.
+					objective[1].text = "- "+LanguageDictionary.stringList["PLAY"]+" "+(100-Game.matches)+" "+LanguageDictionary.stringList["MATCHES"];
 					objective[2].text = "- " + LanguageDictionary.stringList["GET"] + " 90 "+LanguageDictionary.stringList["BALLS COMBO"]; 
 									
                     if (Game.balls >= 400)
@@ -676,8 +676,8 @@ public class MissionList : MonoBehaviour
 		            objective[2].color = Color.white;
 					
 					objective[0].text = "- " + LanguageDictionary.stringList["SURVIVE"] + " 370 " + LanguageDictionary.stringList["SECONDS"];
-					// Target 110. For example, with matches 100 it shows 11.
-					objective[1].text = "- "+LanguageDictionary.stringList["PLAY"]+" "+(110-(Game.matches-1))+" "+LanguageDictionary.stringList["MATCHES"];
+					// Target 110. For example, with matches 100 it shows 10.
+					objective[1].text = "- "+LanguageDictionary.stringList["PLAY"]+" "+(110-Game.matches)+" "+LanguageDictionary.stringList["MATCHES"];
 					objective[2].text = "- " + LanguageDictionary.stringList["GET"] + " 100 "+LanguageDictionary.stringList["BALLS COMBO"]; 
 									
                     if (Game.time >= 370)
@@ -762,8 +762,8 @@ public class MissionList : MonoBehaviour
 		            objective[2].color = Color.white;
 					
 					objective[0].text = "- " + LanguageDictionary.stringList["GET"] + " 400 " + LanguageDictionary.stringList["BALLS"];
-					// Target 130. For example, with matches 130 it shows 1.
-					objective[1].text = "- "+LanguageDictionary.stringList["PLAY"]+" "+(130-(Game.matches-1))+" "+LanguageDictionary.stringList["MATCHES"];
+					// Target 130. For example, with matches 130 it shows 0.
+					objective[1].text = "- "+LanguageDictionary.stringList["PLAY"]+" "+(130-Game.matches)+" "+LanguageDictionary.stringList["MATCHES"];
 					objective[2].text = "- " + LanguageDictionary.stringList["GET"] + " 150 "+LanguageDictionary.stringList["BALLS COMBO"]; 
 									
                     if (Game.balls >= 400)
@@ -849,8 +849,8 @@ public class MissionList : MonoBehaviour
 		            objective[2].color = Color.white;
 					
 					objective[0].text = "- " + LanguageDictionary.stringList["SURVIVE"] + " 450 " + LanguageDictionary.stringList["SECONDS"];
-					// Target 150. For example, with matches 100 it shows 51.
-					objective[1].text = "- "+LanguageDictionary.stringList["PLAY"]+" "+(150-(Game.matches-1))+" "+LanguageDictionary.stringList["MATCHES"];
+					// Target 150. For example, with matches 100 it shows 50.
+					objective[1].text = "- "+LanguageDictionary.stringList["PLAY"]+" "+(150-Game.matches)+" "+LanguageDictionary.stringList["MATCHES"];
 					objective[2].text = "- " + LanguageDictionary.stringList["GET"] + " 225 "+LanguageDictionary.stringList["BALLS COMBO"]; 
 									
                     if (Game.time >= 450)
