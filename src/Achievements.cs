@@ -6,10 +6,6 @@ using UnityEngine;
 /// </summary>
 public class Achievements : MonoBehaviour
 {
-    public Achievements()
-    {
-    }
-
     public static void Tutorial()
     {
         MonoBehaviour.print("Achievement de Tutorial");

@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class AntiCheat : MonoBehaviour
 {
-    public AntiCheat()
-    {
-    }
-
     /// <summary>
     /// Each failed check zeroes its values and sets 03bx3l to 1.
     /// </summary>

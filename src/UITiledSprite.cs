@@ -4,10 +4,6 @@ using UnityEngine;
 [ExecuteInEditMode]
 public class UITiledSprite : UISlicedSprite
 {
-    public UITiledSprite()
-    {
-    }
-
     /// <summary>
     /// Always reports Tiled, whatever the sliced base class would report.
     /// </summary>
