@@ -3,11 +3,6 @@ using UnityEngine;
 [AddComponentMenu("NGUI/UI/Viewport Camera"), ExecuteInEditMode, RequireComponent(typeof(Camera))]
 public class UIViewport : MonoBehaviour
 {
-    public UIViewport()
-    {
-        this.fullSize = 1f;
-    }
-
     private void LateUpdate()
     {
         if (this.topLeft != null && this.bottomRight != null)
@@ -46,7 +41,7 @@ public class UIViewport : MonoBehaviour
 
     public Transform bottomRight;
 
-    public float fullSize;
+    public float fullSize = 1f;
 
     private Camera mCam;
 }
