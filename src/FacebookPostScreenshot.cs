@@ -70,7 +70,7 @@ public class FacebookPostScreenshot : MonoBehaviour {
 			return;
 		}
 		var data = File.ReadAllBytes( imagePath );        
-		Facebook.instance.postImage( data, (string)LanguageDictionary.stringList["I scored"] + " " + P31Prefs.getInt("05bx1a") + " " +(string)LanguageDictionary.stringList["points on Tiny Acrobats"] + ". " +(string)LanguageDictionary.stringList["Can you beat it?"] +"\n#TinyAcrobats #BravoTec #BestAcrobat", completionHandler );
+		Facebook.instance.postImage( data, LanguageDictionary.stringList["I scored"] + " " + P31Prefs.getInt("05bx1a") + " " +LanguageDictionary.stringList["points on Tiny Acrobats"] + ". " +LanguageDictionary.stringList["Can you beat it?"] +"\n#TinyAcrobats #BravoTec #BestAcrobat", completionHandler );
     }
 	
     void HideButtons(){

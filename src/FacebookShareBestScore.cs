@@ -50,9 +50,9 @@ public class FacebookShareBestScore : MonoBehaviour {
 	}
 	
 	void Share(){
-		name = (string)LanguageDictionary.stringList["My best score in Tiny Acrobats is"] + " " + bestScore.ToString() + " " + (string)LanguageDictionary.stringList["points"] + ". " + (string)LanguageDictionary.stringList["Can you beat it?"];
-		caption = (string)LanguageDictionary.stringList["Tiny Acrobats, by Countryside Games"];
-		description = (string)LanguageDictionary.stringList["A great and addictive arcade game for smartphones and tablets"];
+		name = LanguageDictionary.stringList["My best score in Tiny Acrobats is"] + " " + bestScore.ToString() + " " + LanguageDictionary.stringList["points"] + ". " + LanguageDictionary.stringList["Can you beat it?"];
+		caption = LanguageDictionary.stringList["Tiny Acrobats, by Countryside Games"];
+		description = LanguageDictionary.stringList["A great and addictive arcade game for smartphones and tablets"];
 		Dictionary<string, object> dict = new Dictionary<string, object>();
 		
 		dict.Add( "link", url );

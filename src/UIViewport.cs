@@ -11,7 +11,7 @@ public class UIViewport : MonoBehaviour
             Vector3 bottomRightScreen = this.sourceCamera.WorldToScreenPoint(this.bottomRight.position);
             // Normalized viewport rect with y from bottomRight, since screen y grows upward.
             // Markers at (100,500) and (300,200) on 400x800 give (0.25, 0.25, 0.5, 0.375).
-            Rect rect = new Rect(topLeftScreen.x / (float)Screen.width, bottomRightScreen.y / (float)Screen.height, (bottomRightScreen.x - topLeftScreen.x) / (float)Screen.width, (topLeftScreen.y - bottomRightScreen.y) / (float)Screen.height);
+            Rect rect = new Rect(topLeftScreen.x / Screen.width, bottomRightScreen.y / Screen.height, (bottomRightScreen.x - topLeftScreen.x) / Screen.width, (topLeftScreen.y - bottomRightScreen.y) / Screen.height);
             // Scales by the visible height fraction to keep world units per pixel as at fullSize.
             float orthoSize = this.fullSize * rect.height;
             if (rect != this.mCam.rect)
