@@ -7,11 +7,11 @@ public class DeathTrigger : MonoBehaviour {
 	private BoxCollider pauseCollider;
 	
 	public GameObject ploft;
-	CarCtrl CarCtrl;
+	CarCtrl carCtrl;
 
 	private void Awake(){
 		pauseCollider = pauseButton.GetComponent<BoxCollider>();
-		CarCtrl = GameObject.Find("Car").GetComponent<CarCtrl>();
+		carCtrl = GameObject.Find("Car").GetComponent<CarCtrl>();
 	}
 
 	/// <summary>
@@ -47,7 +47,7 @@ public class DeathTrigger : MonoBehaviour {
 				Combo.ComboBarScale.y = 0f;
 			}
 
-			CarCtrl.enabled = false;
+			carCtrl.enabled = false;
 
 			character.transform.FindChild("CharAnim").animation.Play("charFall01");
 			character.rigidbody.isKinematic = true;

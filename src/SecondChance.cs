@@ -8,7 +8,7 @@ public class SecondChance : MonoBehaviour {
 
 	public GameObject pauseButton;
 	public BoxCollider pauseCollider;
-	private CarCtrl CarCtrl;
+	private CarCtrl carCtrl;
 	private float time = 5f;
 	private UILabel countLabel;
 	private bool countdown;
@@ -20,7 +20,7 @@ public class SecondChance : MonoBehaviour {
 	
 	void Awake () {
 		pauseCollider = pauseButton.GetComponent<BoxCollider>();
-		CarCtrl = GameObject.Find("Car").GetComponent<CarCtrl>();
+		carCtrl = GameObject.Find("Car").GetComponent<CarCtrl>();
 		game = GameObject.Find("Game");
 	}
 
@@ -69,7 +69,7 @@ public class SecondChance : MonoBehaviour {
 			pauseCollider.enabled = true;
 			Game.death = false;
 			Game.pause = false;
-			CarCtrl.enabled = true;
+			carCtrl.enabled = true;
 			characters[Game.deadChar].GetComponent<CharCtrl>().live = true;
 			Game.lives--;
 			P31Prefs.setInt("0264k9", Game.lives*17);
