@@ -20,7 +20,7 @@ public static partial class Scenes
 		audioManager.fullCombo = new AudioClip("fullCombo");
 		Music music = Obj("Music").AddComponent<Music>();
 		music.gameObject.AddComponent<AudioSource>();
-		for (int i = 0; i < 5; i++) music.music[i] = new AudioClip("music0" + (i + 1));
+		for (int i = 0; i < music.music.Length; i++) music.music[i] = new AudioClip("music0" + (i + 1));
 		GameObject ballAudio = Obj("BallAudio");
 		ballAudio.AddComponent<AudioSource>();
 		ballAudio.AddComponent<BallAudio>();
@@ -44,7 +44,7 @@ public static partial class Scenes
 		GameObject scenery = Obj("Scenery", panel);
 		ChosenLevel chosenLevel = scenery.AddComponent<ChosenLevel>();
 		chosenLevel.car = carSprite;
-		for (int i = 0; i < 5; i++)
+		for (int i = 0; i < chosenLevel.level.Length; i++)
 		{
 			chosenLevel.level[i] = Sprite("Background0" + (i + 1), scenery, "bg0" + (i + 1)).gameObject;
 			chosenLevel.level[i].SetActive(false);
@@ -187,7 +187,7 @@ public static partial class Scenes
 		missions.SetActive(false);
 		MissionList missionList = missions.AddComponent<MissionList>();
 		missionList.complete = new Color(0f, 1f, 0f, 1f);
-		for (int i = 0; i < 3; i++) missionList.objective[i] = Label("Objective0" + (i + 1), missions, "", 0f, 100f - i * 50f);
+		for (int i = 0; i < missionList.objective.Length; i++) missionList.objective[i] = Label("Objective0" + (i + 1), missions, "", 0f, 100f - i * 50f);
 		Label("MissionReward", missions, "", 0f, -100f).gameObject.AddComponent<MissionRewardLabel>();
 		SwitchButton switchButton = Button("SwitchButton", mainBox, 0f, -200f).AddComponent<SwitchButton>();
 		switchButton.obj1 = stats;
@@ -240,7 +240,7 @@ public static partial class Scenes
 	// A level template: inactive, so only its copies wake.
 	static GameObject Level(string name, GameObject generator)
 	{
-		GameObject level = Obj(name, generator, 0f, 0f);
+		GameObject level = Obj(name, generator);
 		level.AddComponent<LevelSettings>();
 		level.SetActive(false);
 		return level;
@@ -249,7 +249,7 @@ public static partial class Scenes
 	// A collectible: Ball and Diamond carry a Ball reward (a taken diamond becomes a ball).
 	static void Item(string name, GameObject row, string spriteName, float x, int reward)
 	{
-		GameObject item = Sprite(name, row, spriteName, x, 0f).gameObject;
+		GameObject item = Sprite(name, row, spriteName, x).gameObject;
 		item.tag = "item";
 		item.AddComponent<SphereCollider>();
 		if (reward > 0) item.AddComponent<Ball>().reward = reward;

@@ -17,27 +17,27 @@ public static class Program
 
 	public static void Execute(string line)
 	{
-		string[] w = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-		if (w.Length == 0) return;
-		switch (w[0])
+		string[] words = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+		if (words.Length == 0) return;
+		switch (words[0])
 		{
-			case "wait": Engine.Run(Number(w[1])); break;
-			case "click": Done(Engine.Click(w[1]), line); break;
-			case "key": Engine.Press(w[1].ToLowerInvariant()); break;
-			case "hold": Engine.Hold(w[1].ToLowerInvariant(), Number(w[2])); break;
-			case "touch": Engine.TouchAt(new Vector2(Number(w[1]), Number(w[2])), Number(w[3])); break;
-			case "hit": Done(Engine.Hit(w[1], w[2]), line); break;
+			case "wait": Engine.Run(Number(words[1])); break;
+			case "click": Done(Engine.Click(words[1]), line); break;
+			case "key": Engine.Press(words[1].ToLowerInvariant()); break;
+			case "hold": Engine.Hold(words[1].ToLowerInvariant(), Number(words[2])); break;
+			case "touch": Engine.TouchAt(new Vector2(Number(words[1]), Number(words[2])), Number(words[3])); break;
+			case "hit": Done(Engine.Hit(words[1], words[2]), line); break;
 			case "send":
-				GameObject target = GameObject.Find(w[1]);
-				Done(target != null && Engine.SendMessage(target, w[2], w.Length > 3 ? string.Join(" ", w.Skip(3)) : null), line);
+				GameObject target = GameObject.Find(words[1]);
+				Done(target != null && Engine.SendMessage(target, words[2], words.Length > 3 ? string.Join(" ", words.Skip(3)) : null), line);
 				break;
-			case "answer": EtceteraAndroid.answer(string.Join(" ", w.Skip(1))); Engine.Step(); break;
+			case "answer": EtceteraAndroid.answer(string.Join(" ", words.Skip(1))); Engine.Step(); break;
 			case "show": Show(); break;
 			case "prefs":
 				foreach (var pair in PlayerPrefs.all.OrderBy(p => p.Key, StringComparer.Ordinal)) Console.WriteLine(pair.Key + " = " + pair.Value);
 				break;
-			case "load": Engine.LoadLevel(w[1]); break;
-			case "screen": Screen.width = (int)Number(w[1]); Screen.height = (int)Number(w[2]); break;
+			case "load": Engine.LoadLevel(words[1]); break;
+			case "screen": Screen.width = (int)Number(words[1]); Screen.height = (int)Number(words[2]); break;
 			default: Console.WriteLine("unknown command: " + line); break;
 		}
 	}

@@ -96,7 +96,7 @@ public static partial class Scenes
 		events.stats = stats;
 		events.info = info;
 		string[] titles = { "MAX. BALLS", "BEST COMBO", "BEST TIME", "BEST SCORE", "MATCHES" };
-		for (int i = 0; i < 5; i++)
+		for (int i = 0; i < titles.Length; i++)
 		{
 			Label("StatTitle" + (i + 1), stats, titles[i]).gameObject.AddComponent<Text>();
 			events.statsLabel[i] = Label("StatValue" + (i + 1), stats, "0");
@@ -157,11 +157,11 @@ public static partial class Scenes
 		CustomAnimationButton logoButton = logo.AddComponent<CustomAnimationButton>();
 		logoButton.target = new[] { logo, cortina };
 		logoButton.animationTitle = new[] { "gameLogoIntro", "fechaCortina" };
-		GameObject viewport = Obj("ViewportCamera", root);
-		viewport.AddComponent<Camera>();
-		UIViewport viewportCamera = viewport.AddComponent<UIViewport>();
-		viewportCamera.topLeft = Obj("ViewportTopLeft", null, -1f, 0.5f).transform;
-		viewportCamera.bottomRight = Obj("ViewportBottomRight", null, 1f, -0.5f).transform;
+		GameObject viewportCamera = Obj("ViewportCamera", root);
+		viewportCamera.AddComponent<Camera>();
+		UIViewport viewport = viewportCamera.AddComponent<UIViewport>();
+		viewport.topLeft = Obj("ViewportTopLeft", null, -1f, 0.5f).transform;
+		viewport.bottomRight = Obj("ViewportBottomRight", null, 1f, -0.5f).transform;
 		EasyTranslate play = Label("PlayLabel", menu, "").gameObject.AddComponent<EasyTranslate>();
 		play.defaultLanguage = "PLAY";
 		play.french = "JOUER";

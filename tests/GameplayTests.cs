@@ -1,4 +1,4 @@
-// The run and what comes after it (jobs 13 to 20), driven through the gameplay scene with the
+// The run and what comes after it, driven through the gameplay scene with the
 // example's commands: nothing falls by itself, so landings and falls are contacts (`hit`).
 using System.IO;
 using System.Reflection;

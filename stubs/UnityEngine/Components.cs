@@ -72,7 +72,7 @@ namespace UnityEngine
 		public float orthographicSize = 1f;
 		public Rect rect = new Rect(0f, 0f, 1f, 1f);
 
-		public float aspect { get { return (float)Screen.width / (float)Screen.height; } }
+		public float aspect { get { return (float)Screen.width / Screen.height; } }
 
 		public static Camera main
 		{
